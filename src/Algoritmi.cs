@@ -245,17 +245,11 @@ namespace TSP_Testing
                 else
                 {
                     // Position in rod2 of a city already in the child, used to take the rod1 city
-                    // from the matched position instead.
+                    // from the matched position instead, until that city is not yet in the child.
                     int j = rod2.Chromosome.IndexOf(rod1.Chromosome[i]); //find index of bad city
-                    if (!c1.Contains(rod1.Chromosome[j]))
-                    {
+                    while (c1.Contains(rod1.Chromosome[j]))
                         j = rod2.Chromosome.IndexOf(rod1.Chromosome[j]);
-                        c1[i] = rod1.Chromosome[j]; //move into new place in child 1, P1 value is already in its index
-                    }
-                    else
-                    {
-                        c1[i] = rod1.Chromosome[j]; //move into new place in child 1, P1 value is already in its index
-                    }
+                    c1[i] = rod1.Chromosome[j]; //move into new place in child 1, P1 value is already in its index
                 }
                 if (!c2.Contains(rod2.Chromosome[i]))
                 {
@@ -264,15 +258,9 @@ namespace TSP_Testing
                 else
                 {
                     int j = rod1.Chromosome.IndexOf(rod2.Chromosome[i]);
-                    if (!c2.Contains(rod2.Chromosome[j]))
-                    {
+                    while (c2.Contains(rod2.Chromosome[j]))
                         j = rod1.Chromosome.IndexOf(rod2.Chromosome[j]);
-                        c2[i] = rod2.Chromosome[j];
-                    }
-                    else
-                    {
-                        c2[i] = rod2.Chromosome[j];
-                    }
+                    c2[i] = rod2.Chromosome[j];
                     continue;
                 }
             }

@@ -214,6 +214,8 @@ namespace TSP_Testing
                 parametri.VrstaAlgoritma = parametriForma.Parametri.VrstaAlgoritma;
                 parametri.BrojaRoditelja = parametriForma.Parametri.BrojaRoditelja;
                 parametri.BrojDjece = parametriForma.Parametri.BrojDjece;
+                parametri.vrstaKrizanja = parametriForma.Parametri.vrstaKrizanja;
+                parametri.crtanjeRuta = parametriForma.Parametri.crtanjeRuta;
                 numericUpDown1.Visible = true;
                 label1.Visible = true;
                 numericUpDown1.Enabled = true;
@@ -330,8 +332,8 @@ namespace TSP_Testing
         /// <summary>
         /// This runs on the background thread started by bStart_Click. Each case loops forever and
         /// ends only when timer1_Tick or bStop_Click aborts the thread, so the code after the
-        /// switch runs only for an unknown VrstaAlgoritma. It writes control properties and calls
-        /// Invalidate from this non-UI thread.
+        /// switch runs only for an unknown VrstaAlgoritma. Its label updates and route repaints go
+        /// through Invoke, so they run on the UI thread while this thread waits for them.
         /// </summary>
         private void AlgoritamStart()//izvodjenje odabranog algoritma
         {
@@ -350,7 +352,7 @@ namespace TSP_Testing
                     najbolji = TSPAlg.nadjiNajboljeg();
                     //dodavanje najbolje rjesenje za crtanje na kraju svake generacije
                     crtajStazu = true;
-                    CrtacaPloca.Invalidate();
+                    CrtacaPloca.Invoke((MethodInvoker)CrtacaPloca.Refresh);
                     crtajStazu = false;
                     while (true)
                     {
@@ -361,12 +363,12 @@ namespace TSP_Testing
                             if (parametri.crtanjeRuta)
                                 {    
                                 crtajStazu = true;
-                                CrtacaPloca.Invalidate();
+                                CrtacaPloca.Invoke((MethodInvoker)CrtacaPloca.Refresh);
                                 crtajStazu = false;
                             }
                         }
                         brojac += 1;
-                        labelGen.Text = "Generacija: " + brojac + ", " + "Najkraca staza: " + najbolji.DuljinaPuta.ToString();
+                        labelGen.Invoke((MethodInvoker)delegate { if (timer1.Enabled) labelGen.Text = "Generacija: " + brojac + ", " + "Najkraca staza: " + najbolji.DuljinaPuta.ToString(); });
                         TSPAlg.Selekcija();
                         TSPAlg.Populacija.Clear();
                         // This is a (1+1) scheme: the best chromosome after selection survives,
@@ -381,22 +383,22 @@ namespace TSP_Testing
                     najbolji = TSPAlg.nadjiNajboljeg();
                     //dodavanje najbolje rjesenje za crtanje na kraju svake generacije
                     crtajStazu = true;
-                    CrtacaPloca.Invalidate();
+                    CrtacaPloca.Invoke((MethodInvoker)CrtacaPloca.Refresh);
                     crtajStazu = false;
 
 
                     while (true)
                     {
                         trenutni = TSPAlg.nadjiNajboljeg();
-                        if (parametri.crtanjeRuta && najbolji.DuljinaPuta > trenutni.DuljinaPuta)
+                        if (najbolji.DuljinaPuta > trenutni.DuljinaPuta)
                         {
                             najbolji = trenutni;//promjena najbolje rute                            
                             crtajStazu = true;
-                            CrtacaPloca.Invalidate();
+                            if (parametri.crtanjeRuta) CrtacaPloca.Invoke((MethodInvoker)CrtacaPloca.Refresh);
                             crtajStazu = false;
                         }
                         brojac += 1;
-                        labelGen.Text = "Generacija: " + brojac + ", " + "Najkraca staza: " + najbolji.DuljinaPuta.ToString();
+                        labelGen.Invoke((MethodInvoker)delegate { if (timer1.Enabled) labelGen.Text = "Generacija: " + brojac + ", " + "Najkraca staza: " + najbolji.DuljinaPuta.ToString(); });
                         TSPAlg.Selekcija();
 
                         TSPAlg.Populacija.Clear();
@@ -429,21 +431,21 @@ namespace TSP_Testing
                     najbolji = TSPAlg.nadjiNajboljeg();
                     //dodavanje najbolje rjesenje za crtanje na kraju svake generacije
                     crtajStazu = true;
-                    CrtacaPloca.Invalidate();
+                    CrtacaPloca.Invoke((MethodInvoker)CrtacaPloca.Refresh);
                     crtajStazu = false;
 
                     while (true)
                     {
                         trenutni = TSPAlg.nadjiNajboljeg();
-                        if (parametri.crtanjeRuta && najbolji.DuljinaPuta > trenutni.DuljinaPuta)
+                        if (najbolji.DuljinaPuta > trenutni.DuljinaPuta)
                         {
                             najbolji = trenutni;//promjena najbolje rute                            
                             crtajStazu = true;
-                            CrtacaPloca.Invalidate();
+                            if (parametri.crtanjeRuta) CrtacaPloca.Invoke((MethodInvoker)CrtacaPloca.Refresh);
                             crtajStazu = false;
                         }
                         brojac += 1;
-                        labelGen.Text = "Generacija: " + brojac + ", " + "Najkraca staza: " + najbolji.DuljinaPuta.ToString();
+                        labelGen.Invoke((MethodInvoker)delegate { if (timer1.Enabled) labelGen.Text = "Generacija: " + brojac + ", " + "Najkraca staza: " + najbolji.DuljinaPuta.ToString(); });
                         crtajStazu = false;
                         TSPAlg.Selekcija();
                         TSPAlg.Populacija.Clear();
@@ -480,20 +482,20 @@ namespace TSP_Testing
                     najbolji = TSPAlg.nadjiNajboljeg();
                     //dodavanje najbolje rjesenje za crtanje na kraju svake generacije
                     crtajStazu = true;
-                    CrtacaPloca.Invalidate();
+                    CrtacaPloca.Invoke((MethodInvoker)CrtacaPloca.Refresh);
                     crtajStazu = false;
                     while (true)
                     {
                         trenutni = TSPAlg.nadjiNajboljeg();
-                        if (parametri.crtanjeRuta && najbolji.DuljinaPuta > trenutni.DuljinaPuta)
+                        if (najbolji.DuljinaPuta > trenutni.DuljinaPuta)
                         {
                             najbolji = trenutni;//promjena najbolje rute                            
                             crtajStazu = true;
-                            CrtacaPloca.Invalidate();
+                            if (parametri.crtanjeRuta) CrtacaPloca.Invoke((MethodInvoker)CrtacaPloca.Refresh);
                             crtajStazu = false;
                         }
                         brojac += 1;//povecanje brojaca za ispis
-                        labelGen.Text = "Generacija: " + brojac + ", " + "Najkraca staza: " + najbolji.DuljinaPuta.ToString();
+                        labelGen.Invoke((MethodInvoker)delegate { if (timer1.Enabled) labelGen.Text = "Generacija: " + brojac + ", " + "Najkraca staza: " + najbolji.DuljinaPuta.ToString(); });
                         TSPAlg.Selekcija();
                         TSPAlg.Populacija.Clear();//reinicijalizacija populacije
                         for (i = 0; i < parametri.BrojaRoditelja; i++)//roditelji se odmah upisuju u listu i cine djecu
@@ -513,12 +515,12 @@ namespace TSP_Testing
                     najbolji = TSPAlg.nadjiNajboljeg();
                     //dodavanje najbolje rjesenje za crtanje na kraju svake generacije
                     crtajStazu = true;
-                    CrtacaPloca.Invalidate();
+                    CrtacaPloca.Invoke((MethodInvoker)CrtacaPloca.Refresh);
                     crtajStazu = false;
                     // The crossover cut points are drawn once for the whole run and satisfy 1 <=
                     // r1 < r2 <= brGradova - 1. With only two cities r1 is always 1 and no larger
                     // r2 exists, so this loop never ends.
-                    r1 = random.Next(1, brGradova);//random lokacije za izmjenu gena u karyomoset jeinke
+                    r1 = random.Next(1, brGradova - 1);//random lokacije za izmjenu gena u karyomoset jeinke
                     do
                     {
                         r2 = random.Next(1, brGradova);
@@ -531,16 +533,16 @@ namespace TSP_Testing
                     while (true)
                     {
                         trenutni = TSPAlg.nadjiNajboljeg();
-                        if (parametri.crtanjeRuta && najbolji.DuljinaPuta > trenutni.DuljinaPuta)
+                        if (najbolji.DuljinaPuta > trenutni.DuljinaPuta)
                         {
                             najbolji = trenutni;//promjena najbolje rute                            
                             crtajStazu = true;
-                            CrtacaPloca.Invalidate();
+                            if (parametri.crtanjeRuta) CrtacaPloca.Invoke((MethodInvoker)CrtacaPloca.Refresh);
                             crtajStazu = false;
 
                         }
                         brojac += 1;
-                        labelGen.Text = "Generacija: " + brojac + ", " + "Najkraca staza: " + najbolji.DuljinaPuta.ToString();
+                        labelGen.Invoke((MethodInvoker)delegate { if (timer1.Enabled) labelGen.Text = "Generacija: " + brojac + ", " + "Najkraca staza: " + najbolji.DuljinaPuta.ToString(); });
 
                         TSPAlg.Selekcija();
 
@@ -582,9 +584,9 @@ namespace TSP_Testing
                     najbolji = TSPAlg.nadjiNajboljeg();
                     //dodavanje najbolje rjesenje za crtanje na kraju svake generacije
                     crtajStazu = true;
-                    CrtacaPloca.Invalidate();
+                    CrtacaPloca.Invoke((MethodInvoker)CrtacaPloca.Refresh);
                     crtajStazu = false;
-                    r1 = random.Next(1, brGradova);//random lokacije
+                    r1 = random.Next(1, brGradova - 1);//random lokacije
                     do
                     {
                         r2 = random.Next(1, brGradova);
@@ -597,15 +599,15 @@ namespace TSP_Testing
                     while (true)
                     {
                         trenutni = TSPAlg.nadjiNajboljeg();
-                        if (parametri.crtanjeRuta && najbolji.DuljinaPuta > trenutni.DuljinaPuta)
+                        if (najbolji.DuljinaPuta > trenutni.DuljinaPuta)
                         {
                             najbolji = trenutni;//promjena najbolje rute                            
                             crtajStazu = true;
-                            CrtacaPloca.Invalidate();
+                            if (parametri.crtanjeRuta) CrtacaPloca.Invoke((MethodInvoker)CrtacaPloca.Refresh);
                             crtajStazu = false;
                         }
                         brojac += 1;
-                        labelGen.Text = "Generacija: " + brojac + ", " + "Najkraca staza: " + najbolji.DuljinaPuta.ToString();
+                        labelGen.Invoke((MethodInvoker)delegate { if (timer1.Enabled) labelGen.Text = "Generacija: " + brojac + ", " + "Najkraca staza: " + najbolji.DuljinaPuta.ToString(); });
                         TSPAlg.Selekcija();
                         TSPAlg.Populacija.Clear();
 
@@ -764,12 +766,14 @@ namespace TSP_Testing
         {
 
             timer1.Stop();
-            crtajStazu = true;          
             bReset.Enabled = true;
             // Thread.Abort raises ThreadAbortException at whatever point the loop has reached.
             // najbolji is still the last best route assigned, and the populations are cleared
             // afterwards.
             pokreniAlgoritam.Abort();
+            pokreniAlgoritam.Join();
+            crtajStazu = true;
+            CrtacaPloca.Invalidate();
             //ispis najbolje rute u labelu
             labelGen.Text = najbolji.ToString();
             stop = DateTime.Now;
@@ -809,9 +813,11 @@ namespace TSP_Testing
             // The timer is stopped first so the tick fires only once per run.
             timer1.Stop();
 
-            crtajStazu = true;
             bReset.Enabled = true;
             pokreniAlgoritam.Abort();
+            pokreniAlgoritam.Join();
+            crtajStazu = true;
+            CrtacaPloca.Invalidate();
             //ispis najbolje rute u labelu
             labelGen.Text = najbolji.ToString();
             stop = DateTime.Now;

@@ -56,9 +56,16 @@ namespace TSP_Testing
             if (this.rbMutJednos.Checked)
                 this.Parametri.VrstaMutacije = 0;
             else if (this.rbMutKraci.Checked)
-                this.Parametri.VrstaMutacije = 1;
-            else
                 this.Parametri.VrstaMutacije = 2;
+            else
+                this.Parametri.VrstaMutacije = 1;
+
+            if (this.rbKrizanjePMX.Checked)
+                this.Parametri.vrstaKrizanja = 1;
+            else if (this.rbKrizanjeGSX.Checked)
+                this.Parametri.vrstaKrizanja = 2;
+            else
+                this.Parametri.vrstaKrizanja = 0;
 
             if (this.checkBox1.Checked)
                 this.Parametri.crtanjeRuta = true;
