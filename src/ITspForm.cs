@@ -562,10 +562,10 @@ namespace TSP_Testing
                                         {
                                             // A failing crossover only shows a dialog. The loop
                                             // then tries the next pair, so one generation can show
-                                            // many dialogs.
+                                            // many dialogs. The abort that ends the run is no failure.
                                             TSPAlg.Populacija.Add(this.Krizaj((Kromosom)TSPAlg.SortPop[i], (Kromosom)TSPAlg.SortPop[brojac_krizanja], parametri.vrstaKrizanja, r1, r2));
                                         }
-                                        catch (Exception ex)
+                                        catch (Exception ex) when (!(ex is ThreadAbortException))
                                         {
                                             MessageBox.Show(ex.Message, "Greška", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                         }

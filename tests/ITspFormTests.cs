@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.IO;
@@ -216,26 +217,55 @@ public class ITspFormTests
         }
     }
 
-    /// <summary>(p/2,q) with PMX on 3 cities: each run must reach its generations, and STOP shows the result.</summary>
+    /// <summary>STOP, coming while the crossovers of a (p/2,q) generation run, shows the result and no message.</summary>
     [Fact]
     public void StopEndsARunWithTheResultShown()
     {
-        using (var f = Ui.WithCities(3))
+        using (var f = Ui.WithCities(30))
         {
             Ui.ChooseParams(f, d =>
             {
                 Ui.Click(d, "bDefault_Click");
                 Ui.Get<ComboBox>(d, "cbVrstaStrateg").SelectedIndex = 4;
-                Ui.Get<RadioButton>(d, "rbKrizanjePMX").Checked = true;
+                Ui.Get<NumericUpDown>(d, "nudBrojDjece").Value = 500;
             });
             var label = Ui.Get<Label>(f, "labelGen");
-            for (int run = 0; run < 10; run++)
+            var poruke = new List<string>();
+            using (Ui.WatchMessageBoxes(poruke))
+                for (int run = 0; run < 5; run++)
+                {
+                    Ui.Click(f, "bStart_Click");
+                    Assert.True(Ui.PumpUntil(() => label.Text.StartsWith("Generacija: "), 5000));
+                    Thread.Sleep(3); // the worker, let go by the label update, is making children
+                    Ui.Click(f, "bStop_Click");
+                    Ui.PumpUntil(() => false, 100);
+                    RezultatPrikazan(f);
+                }
+            Assert.Empty(poruke);
+        }
+    }
+
+    /// <summary>The strategies that pair parents draw cut points 1 &lt;= r1 &lt; r2 &lt;= n - 1; on 3 cities only r1 = 1 allows an r2.</summary>
+    [Fact]
+    public void PairingStrategiesReachTheirGenerationsOnThreeCities()
+    {
+        using (var f = Ui.WithCities(3))
+        {
+            var label = Ui.Get<Label>(f, "labelGen");
+            foreach (int strategija in new[] { 4, 5 })
             {
-                Ui.Click(f, "bStart_Click");
-                Assert.True(Ui.PumpUntil(() => label.Text.StartsWith("Generacija: "), 5000), "run " + run + " shows no generation");
-                Ui.Click(f, "bStop_Click");
-                Ui.PumpUntil(() => false, 100);
-                RezultatPrikazan(f);
+                Ui.ChooseParams(f, d =>
+                {
+                    Ui.Click(d, "bDefault_Click");
+                    Ui.Get<ComboBox>(d, "cbVrstaStrateg").SelectedIndex = strategija;
+                    Ui.Get<RadioButton>(d, "rbKrizanjePMX").Checked = true;
+                });
+                for (int run = 0; run < 10; run++)
+                {
+                    Ui.Click(f, "bStart_Click");
+                    Assert.True(Ui.PumpUntil(() => label.Text.StartsWith("Generacija: "), 5000), "run " + run + " shows no generation");
+                    Ui.Click(f, "bStop_Click");
+                }
             }
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
@@ -39,6 +40,22 @@ static class Ui
             answer(Application.OpenForms.Cast<Form>().Last());
         };
         timer.Start();
+    }
+
+    /// <summary>
+    /// Closes, and names in shown, every message box that another thread (the algorithm's) opens
+    /// while the watch runs; such a box would hold that thread, and a Join on it, until answered.
+    /// </summary>
+    public static IDisposable WatchMessageBoxes(List<string> shown)
+    {
+        return new System.Threading.Timer(_ =>
+        {
+            foreach (var d in Application.OpenForms.Cast<Form>().Where(d => d.GetType().Name.Contains("MessageBox")).ToList())
+            {
+                lock (shown) shown.Add(d.GetType().Name);
+                d.BeginInvoke((Action)d.Close);
+            }
+        }, null, 100, 100);
     }
 
     /// <summary>Types path into the file dialog's name box and accepts it.</summary>
