@@ -155,8 +155,9 @@ public class ITspFormTests
     {
         var izbori = new[]
         {
-            Tuple.Create("rbMutJednos", 0, -1), Tuple.Create("rbMutNormal", 1, -1), Tuple.Create("rbMutKraci", 2, -1),
-            Tuple.Create("rbkrizanjeGX", -1, 0), Tuple.Create("rbKrizanjePMX", -1, 1), Tuple.Create("rbKrizanjeGSX", -1, 2),
+            Tuple.Create("rbMutJednos", "VrstaMutacije", 0), Tuple.Create("rbMutNormal", "VrstaMutacije", 1),
+            Tuple.Create("rbMutKraci", "VrstaMutacije", 2), Tuple.Create("rbkrizanjeGX", "vrstaKrizanja", 0),
+            Tuple.Create("rbKrizanjePMX", "vrstaKrizanja", 1), Tuple.Create("rbKrizanjeGSX", "vrstaKrizanja", 2),
         };
         foreach (var izbor in izbori)
         {
@@ -164,10 +165,8 @@ public class ITspFormTests
             {
                 Ui.Get<RadioButton>(d, izbor.Item1).Checked = true;
                 Ui.Click(d, "bOK_Click");
-                if (izbor.Item2 >= 0)
-                    Assert.Equal(izbor.Item2 < 2 ? izbor.Item2 : 2, Math.Min((int)d.Parametri.VrstaMutacije, 2));
-                else
-                    Assert.Equal(izbor.Item3 < 2 ? izbor.Item3 : 2, Math.Min((int)d.Parametri.vrstaKrizanja, 2));
+                // 2 stands for any value other than 0 and 1
+                Assert.Equal(izbor.Item3, Math.Min(Convert.ToInt32(Ui.Get<object>(d.Parametri, izbor.Item2)), 2));
             }
         }
     }
