@@ -368,7 +368,7 @@ namespace TSP_Testing
                             }
                         }
                         brojac += 1;
-                        labelGen.Invoke((MethodInvoker)delegate { if (timer1.Enabled) labelGen.Text = "Generacija: " + brojac + ", " + "Najkraca staza: " + najbolji.DuljinaPuta.ToString(); });
+                        ispisiGeneraciju(brojac);
                         TSPAlg.Selekcija();
                         TSPAlg.Populacija.Clear();
                         // This is a (1+1) scheme: the best chromosome after selection survives,
@@ -398,7 +398,7 @@ namespace TSP_Testing
                             crtajStazu = false;
                         }
                         brojac += 1;
-                        labelGen.Invoke((MethodInvoker)delegate { if (timer1.Enabled) labelGen.Text = "Generacija: " + brojac + ", " + "Najkraca staza: " + najbolji.DuljinaPuta.ToString(); });
+                        ispisiGeneraciju(brojac);
                         TSPAlg.Selekcija();
 
                         TSPAlg.Populacija.Clear();
@@ -445,7 +445,7 @@ namespace TSP_Testing
                             crtajStazu = false;
                         }
                         brojac += 1;
-                        labelGen.Invoke((MethodInvoker)delegate { if (timer1.Enabled) labelGen.Text = "Generacija: " + brojac + ", " + "Najkraca staza: " + najbolji.DuljinaPuta.ToString(); });
+                        ispisiGeneraciju(brojac);
                         crtajStazu = false;
                         TSPAlg.Selekcija();
                         TSPAlg.Populacija.Clear();
@@ -495,7 +495,7 @@ namespace TSP_Testing
                             crtajStazu = false;
                         }
                         brojac += 1;//povecanje brojaca za ispis
-                        labelGen.Invoke((MethodInvoker)delegate { if (timer1.Enabled) labelGen.Text = "Generacija: " + brojac + ", " + "Najkraca staza: " + najbolji.DuljinaPuta.ToString(); });
+                        ispisiGeneraciju(brojac);
                         TSPAlg.Selekcija();
                         TSPAlg.Populacija.Clear();//reinicijalizacija populacije
                         for (i = 0; i < parametri.BrojaRoditelja; i++)//roditelji se odmah upisuju u listu i cine djecu
@@ -542,7 +542,7 @@ namespace TSP_Testing
 
                         }
                         brojac += 1;
-                        labelGen.Invoke((MethodInvoker)delegate { if (timer1.Enabled) labelGen.Text = "Generacija: " + brojac + ", " + "Najkraca staza: " + najbolji.DuljinaPuta.ToString(); });
+                        ispisiGeneraciju(brojac);
 
                         TSPAlg.Selekcija();
 
@@ -607,7 +607,7 @@ namespace TSP_Testing
                             crtajStazu = false;
                         }
                         brojac += 1;
-                        labelGen.Invoke((MethodInvoker)delegate { if (timer1.Enabled) labelGen.Text = "Generacija: " + brojac + ", " + "Najkraca staza: " + najbolji.DuljinaPuta.ToString(); });
+                        ispisiGeneraciju(brojac);
                         TSPAlg.Selekcija();
                         TSPAlg.Populacija.Clear();
 
@@ -654,6 +654,15 @@ namespace TSP_Testing
             bStop.Enabled = false;
             bReset.Enabled = true;
 
+        }
+        /// <summary>
+        /// Shows the generation and the shortest length from the algorithm thread, on the UI thread.
+        /// An update that arrives after timer1_Tick or bStop_Click has ended the run is dropped, so
+        /// it cannot replace the result shown.
+        /// </summary>
+        private void ispisiGeneraciju(int brojac)
+        {
+            labelGen.Invoke((MethodInvoker)delegate { if (timer1.Enabled) labelGen.Text = "Generacija: " + brojac + ", " + "Najkraca staza: " + najbolji.DuljinaPuta.ToString(); });
         }
         /// <summary>
         /// Type 0 selects greedy crossover, type 1 partially matched crossover with the fixed cut
