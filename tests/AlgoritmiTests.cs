@@ -18,11 +18,11 @@ public class AlgoritmiTests
     }
 
     /// <summary>A route visits every city once, and its length is the closed tour's.</summary>
-    static void IspravnaRuta(Kromosom k, double[][] kord)
+    internal static void IspravnaRuta(Kromosom k, double[][] kord)
     {
         var staza = k.Chromosome.Cast<int>().ToArray();
-        Assert.Equal(Enumerable.Range(0, N), staza.OrderBy(g => g));
-        Assert.Equal(staza.Select((g, i) => kord[g][staza[(i + 1) % N]]).Sum(), k.DuljinaPuta, 6);
+        Assert.Equal(Enumerable.Range(0, kord.Length), staza.OrderBy(g => g));
+        Assert.Equal(staza.Select((g, i) => kord[g][staza[(i + 1) % staza.Length]]).Sum(), k.DuljinaPuta, 6);
     }
 
     [Fact]

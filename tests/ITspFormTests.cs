@@ -197,10 +197,7 @@ public class ITspFormTests
             RezultatPrikazan(f);
 
             var najbolji = Ui.Get<Kromosom>(f, "najbolji");
-            var staza = najbolji.Chromosome.Cast<int>().ToArray();
-            Assert.Equal(Enumerable.Range(0, 12), staza.OrderBy(g => g));
-            var kord = Ui.Get<double[][]>(f, "kord");
-            Assert.Equal(staza.Select((g, i) => kord[g][staza[(i + 1) % 12]]).Sum(), najbolji.DuljinaPuta, 6);
+            AlgoritmiTests.IspravnaRuta(najbolji, Ui.Get<double[][]>(f, "kord"));
             Assert.True(najbolji.DuljinaPuta < prvi, "with drawing off the shortest length must still fall");
 
             var ploca = Ui.Get<Panel>(f, "CrtacaPloca");
