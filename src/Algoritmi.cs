@@ -14,6 +14,8 @@ namespace TSP_Testing
         private int _velPopulacije;
         private int _brRoditelja;
         private int _brDjece;
+        // One generator for izbor_grada, so its draws are not seeded like the caller's fresh Random.
+        private Random Rand = new Random();
         public ArrayList Populacija;
         public ArrayList SortPop;
 
@@ -150,7 +152,6 @@ namespace TSP_Testing
             // cities gives polje 4; grad1 = 5 gives row 4 - 2 + 1 = 3.
             int kojiRed = (polje-(_brojGradova-grad1))+1;
 			
-            Random Rand = new Random();
             slucajni= Rand.NextDouble();
 			int i;
 			// The first column whose weight exceeds the random draw is taken; if none does, grad1
@@ -372,7 +373,7 @@ namespace TSP_Testing
 				if(indx.Count==0 && flag < _brojGradova)
 				{
 					flag++;
-					ZaMutirati = (ZaMutirati+1)%(_brojGradova-1);
+					ZaMutirati = (ZaMutirati+1)%_brojGradova;
 				}
 				else if(flag >= _brojGradova)
 				{

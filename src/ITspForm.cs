@@ -161,6 +161,7 @@ namespace TSP_Testing
                     catch (Exception ex)
                     {
                         MessageBox.Show(this, ex.Message);
+                        bParametri.Visible = false;
                         return;
                     }
                 }
@@ -168,6 +169,7 @@ namespace TSP_Testing
                 {
                     bUcitajUdaljenosti.Enabled = true;
                     cbGenerirajGradove.Enabled = true;
+                    bParametri.Visible = false;
                     return;
                 }
             }
@@ -178,6 +180,7 @@ namespace TSP_Testing
         {
             Brush crtac = new SolidBrush(Color.Blue);
             e.Graphics.FillPath(crtac, mousePath);
+            crtac.Dispose();
             if(crtajStazu)
             {
                 Pen p = new Pen(Color.Violet);
@@ -190,6 +193,7 @@ namespace TSP_Testing
                     // would shift this mapping.
                     e.Graphics.DrawLine(p, mousePath.PathPoints[(int)najbolji.Chromosome[i] * 4], mousePath.PathPoints[(int)najbolji.Chromosome[(i + 1) % (brGradova)] * 4]);
                 }
+                p.Dispose();
             }
         }
 
@@ -517,10 +521,9 @@ namespace TSP_Testing
                     crtajStazu = true;
                     CrtacaPloca.Invoke((MethodInvoker)CrtacaPloca.Refresh);
                     crtajStazu = false;
-                    // The crossover cut points are drawn once for the whole run and satisfy 1 <=
-                    // r1 < r2 <= brGradova - 1. With only two cities r1 is always 1 and no larger
-                    // r2 exists, so this loop never ends.
-                    r1 = random.Next(1, brGradova - 1);//random lokacije za izmjenu gena u karyomoset jeinke
+                    // The crossover cut points are drawn once for the whole run and satisfy 0 <=
+                    // r1 < r2 <= brGradova - 1, so with two cities r1 is 0 and r2 is 1.
+                    r1 = random.Next(0, brGradova - 1);//random lokacije za izmjenu gena u karyomoset jeinke
                     do
                     {
                         r2 = random.Next(1, brGradova);
@@ -586,7 +589,7 @@ namespace TSP_Testing
                     crtajStazu = true;
                     CrtacaPloca.Invoke((MethodInvoker)CrtacaPloca.Refresh);
                     crtajStazu = false;
-                    r1 = random.Next(1, brGradova - 1);//random lokacije
+                    r1 = random.Next(0, brGradova - 1);//random lokacije
                     do
                     {
                         r2 = random.Next(1, brGradova);

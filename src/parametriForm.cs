@@ -26,14 +26,15 @@ namespace TSP_Testing
             listaAlgoritama[3] = "(p+1)-ES";
             listaAlgoritama[4] = "(p/2,q)-ES";
             listaAlgoritama[5] = "(p/2 + q)-ES";
-            // The list is bound after InitializeComponent, and selecting index 2 fires
+            // The list is bound after InitializeComponent, and selecting the given strategy fires
             // SelectedIndexChanged, which sets which fields are enabled before the form is shown.
             this.cbVrstaStrateg.DataSource = listaAlgoritama;
-            this.cbVrstaStrateg.SelectedIndex = 2;
+            this.cbVrstaStrateg.SelectedIndex = parametri.VrstaAlgoritma;
 
-            // The form edits its own Parametri object built from the argument; the caller reads
-            // the result through this field.
+            // The form edits its own Parametri object built from the argument and shows its values;
+            // the caller reads the result through this field.
             this.Parametri = new Parametri(parametri);
+            ispisiParametre();
         }
 
         /// <summary>
@@ -86,7 +87,8 @@ namespace TSP_Testing
         }
 
         /// <summary>
-        /// Writes the stored values back into the controls after Default().
+        /// Writes the stored values, except the strategy, into the controls: when the form opens
+        /// and after Default().
         /// </summary>
         private void ispisiParametre()
         {
@@ -106,6 +108,8 @@ namespace TSP_Testing
                 this.rbKrizanjePMX.Checked = true;
             else
                 this.rbKrizanjeGSX.Checked = true;
+
+            this.checkBox1.Checked = this.Parametri.crtanjeRuta;
         }
 
         private void cbVrstaStrateg_SelectedIndexChanged(object sender, EventArgs e)
@@ -155,6 +159,8 @@ namespace TSP_Testing
                 default:
                     break;
             }
+            // The children rule of the parent count holds for the newly chosen strategy too.
+            nudBrojRoditelja_ValueChanged(sender, e);
         } // event cbVrstaStrateg_SelectedIndexChanged();
     } // class parametriForm
 } // namespace TSP_Testing

@@ -35,8 +35,8 @@ public class AlgoritmiTests
         {
             IspravnaRuta(alg.GreedyCrossover(rod[a], rod[a + 1]), kord);
             IspravnaRuta(alg.GreedySubtourCrossover(rod[a], rod[a + 1]), kord);
-            // every pair of cut points 1 <= t1 < t2 <= N - 1 that AlgoritamStart can draw
-            for (int t1 = 1; t1 < N - 1; t1++)
+            // every pair of cut points 0 <= t1 < t2 <= N - 1 that AlgoritamStart can draw
+            for (int t1 = 0; t1 < N - 1; t1++)
                 for (int t2 = t1 + 1; t2 < N; t2++)
                     IspravnaRuta(alg.PartiallyMatchedCrossover(rod[a], rod[a + 1], t1, t2), kord);
         }

@@ -90,6 +90,14 @@ public class ITspFormTests
             Ui.Answer(d => { poruka = d; d.Close(); });
             Ui.Click(f, "btUcitajUdaljenosti_Click");
             Assert.Contains("MessageBox", poruka.GetType().Name);
+            Assert.False(Ui.Get<Button>(f, "bParametri").Visible, "no run without a distance matrix");
+        }
+        using (var f = Ui.Shown())
+        {
+            Ui.Answer(d => d.Close());
+            Ui.Click(f, "btUcitajUdaljenosti_Click");
+            Assert.False(Ui.Get<Button>(f, "bParametri").Visible, "no run without a distance matrix");
+            Assert.True(Ui.Get<Button>(f, "bUcitajUdaljenosti").Enabled);
         }
     }
 
@@ -146,6 +154,21 @@ public class ITspFormTests
             Assert.Equal(3, p.BrojaRoditelja);
             Assert.Equal(7, p.BrojDjece);
             Assert.True(Ui.Get<Button>(f, "bStart").Enabled);
+
+            // After RESET the dialog opens with these choices, and OK keeps them.
+            Ui.Click(f, "bReset_Click");
+            var ponovo = Ui.ChooseParams(f, d => { });
+            Assert.Equal(new object[] { 4, 1, (short)1, false, 3, 7 },
+                new object[] { ponovo.VrstaAlgoritma, ponovo.VrstaMutacije, ponovo.vrstaKrizanja, ponovo.crtanjeRuta, ponovo.BrojaRoditelja, ponovo.BrojDjece });
+        }
+        // Children must outnumber parents also when (p,q) is chosen after (p+1).
+        using (var d = new parametriForm(new Parametri()))
+        {
+            Ui.Get<ComboBox>(d, "cbVrstaStrateg").SelectedIndex = 3;
+            Ui.Get<NumericUpDown>(d, "nudBrojRoditelja").Value = 10;
+            Ui.Get<ComboBox>(d, "cbVrstaStrateg").SelectedIndex = 1;
+            Ui.Click(d, "bOK_Click");
+            Assert.True(d.Parametri.BrojDjece > d.Parametri.BrojaRoditelja);
         }
     }
 
@@ -213,7 +236,7 @@ public class ITspFormTests
         }
     }
 
-    /// <summary>STOP, coming while the crossovers of a (p/2,q) generation run, shows the result and no message.</summary>
+    /// <summary>A (p/2,q) run draws its route while it goes; STOP, coming while its crossovers run, shows the result and no message.</summary>
     [Fact]
     public void StopEndsARunWithTheResultShown()
     {
@@ -227,11 +250,15 @@ public class ITspFormTests
             });
             var label = Ui.Get<Label>(f, "labelGen");
             var poruke = new List<string>();
+            int sRutom = 0;
+            Ui.Get<Panel>(f, "CrtacaPloca").Paint += (s, e) => { if (Ui.Get<bool>(f, "crtajStazu")) sRutom++; };
             using (Ui.WatchMessageBoxes(poruke))
                 for (int run = 0; run < 5; run++)
                 {
                     Ui.Click(f, "bStart_Click");
+                    sRutom = 0;
                     Assert.True(Ui.PumpUntil(() => label.Text.StartsWith("Generacija: "), 5000));
+                    Assert.True(sRutom > 0, "the first population's best route is painted");
                     Thread.Sleep(3); // the worker, let go by the label update, is making children
                     Ui.Click(f, "bStop_Click");
                     Ui.PumpUntil(() => false, 100);
@@ -241,11 +268,11 @@ public class ITspFormTests
         }
     }
 
-    /// <summary>The strategies that pair parents draw cut points 1 &lt;= r1 &lt; r2 &lt;= n - 1; on 3 cities only r1 = 1 allows an r2.</summary>
+    /// <summary>The strategies that pair parents draw cut points r1 &lt; r2 &lt;= n - 1, also on the fewest cities that can be generated.</summary>
     [Fact]
-    public void PairingStrategiesReachTheirGenerationsOnThreeCities()
+    public void PairingStrategiesReachTheirGenerationsOnTwoCities()
     {
-        using (var f = Ui.WithCities(3))
+        using (var f = Ui.WithCities(2))
         {
             var label = Ui.Get<Label>(f, "labelGen");
             foreach (int strategija in new[] { 4, 5 })
