@@ -37,8 +37,6 @@ namespace TSP_Testing
         {
             cbGenerirajGradove.Enabled = false;
             bUcitajUdaljenosti.Enabled = false;
-            bParametri.Visible = true;
-            bParametri.Enabled = true;
             CrtacaPloca.Enabled = false;
             bGeneriraj.Enabled = false;
             // Clicked points are used only when there are at least two cities; otherwise the click
@@ -161,7 +159,6 @@ namespace TSP_Testing
                     catch (Exception ex)
                     {
                         MessageBox.Show(this, ex.Message);
-                        bParametri.Visible = false;
                         return;
                     }
                 }
@@ -169,11 +166,12 @@ namespace TSP_Testing
                 {
                     bUcitajUdaljenosti.Enabled = true;
                     cbGenerirajGradove.Enabled = true;
-                    bParametri.Visible = false;
                     return;
                 }
             }
-
+            // Parameters are offered only once the cities and their distances are in place.
+            bParametri.Visible = true;
+            bParametri.Enabled = true;
         }
 
         private void CrtacaPloca_Paint(object sender, PaintEventArgs e)

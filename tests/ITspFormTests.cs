@@ -66,6 +66,7 @@ public class ITspFormTests
             Assert.Equal(3, Ui.Get<int>(f, "brGradova"));
             Assert.Equal(50, Ui.Get<double[][]>(f, "kord")[0][1], 9);
             MatricaOdgovara(f);
+            Assert.True(Ui.Get<Button>(f, "bParametri").Visible);
         }
     }
 
@@ -82,6 +83,7 @@ public class ITspFormTests
             Assert.Equal(new[] { new Point(400, 300), new Point(34, 17), new Point(10, 200) }, Tocke(f));
             Assert.Equal(3, Ui.Get<int>(f, "brGradova"));
             MatricaOdgovara(f);
+            Assert.True(Ui.Get<Button>(f, "bParametri").Visible);
         }
         using (var f = Ui.Shown())
         {
