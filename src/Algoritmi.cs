@@ -114,20 +114,19 @@ namespace TSP_Testing
         // <returns> Dobrota chromosoma - potrebna za sortiranje i selekciju najboljih rodova.</returns>
 		private double izracunajDobrotu(ArrayList kromosom) {
 			
-			double sajd = 0.0;
-            double ulazni, izlazni;
+			double duljina = 0.0;
+            int izlazni;
 			
             foreach(int grad in kromosom)
 			{
-                ulazni=grad;
                 // IndexOf returns the first position of the city; a tour holds each city once, so
                 // this is the position of the current city. The modulo wraps the last city back to
                 // the first, so the closed tour is scored. Example: 4 cities, position 3 pairs
                 // with position 0.
                 izlazni=(kromosom.IndexOf(grad) + 1) % _brojGradova;
-				sajd+=udaljenosti[(int)ulazni][(int)kromosom[(int)izlazni]];
+				duljina+=udaljenosti[grad][(int)kromosom[izlazni]];
 			}
-			return sajd;
+			return duljina;
 		}
 		
 
