@@ -214,8 +214,7 @@ namespace TSP_Testing
 					noviRod.Add(Roditelj2[sljedeciPO]);
 				}
 			}
-			Kromosom strObj = new Kromosom(noviRod,izracunajDobrotu(noviRod));
-			return strObj;
+			return new Kromosom(noviRod,izracunajDobrotu(noviRod));
 		}
 		
         public Kromosom PartiallyMatchedCrossover(Kromosom rod1, Kromosom rod2,int tocka1, int tocka2)
@@ -326,8 +325,7 @@ namespace TSP_Testing
                     c.Add(n);
                 }
             }
-            Kromosom result = new Kromosom(c, izracunajDobrotu(c));
-            return result;
+            return new Kromosom(c, izracunajDobrotu(c));
         }
         // <remarks> Mutation metoda kraceg puta. Nadi se prvi grad oko trenutnog slucajno generiranog. </remarks> 
         // <param name="zaMutacija">Trenutni kromosom za mutirati</param>
@@ -380,8 +378,7 @@ namespace TSP_Testing
 					int xlucajni=(int)lijepo[(int)ZaMutirati];	
 					lijepo[(int)ZaMutirati]=lijepo[(int)niti];			
 					lijepo[(int)niti]=xlucajni;
-					Kromosom strObj = new Kromosom(lijepo,izracunajDobrotu(lijepo));
-					return strObj;
+					return new Kromosom(lijepo,izracunajDobrotu(lijepo));
 				}
 				else
 				{
@@ -393,8 +390,7 @@ namespace TSP_Testing
 					int pomocni=(int)lijepo[(int)ZaMutirati];					
 					lijepo[(int)ZaMutirati]=lijepo[(int)kListe];					
 					lijepo[(int)kListe]=pomocni;
-					Kromosom strObj = new Kromosom(lijepo,izracunajDobrotu(lijepo));
-					return strObj;
+					return new Kromosom(lijepo,izracunajDobrotu(lijepo));
 				}
 			} 
 		}
@@ -421,8 +417,7 @@ namespace TSP_Testing
             int pomocni = (int)lijepo[prviGen];
             lijepo[prviGen] = lijepo[x];
             lijepo[x] = pomocni;
-            Kromosom strObj = new Kromosom(lijepo, izracunajDobrotu(lijepo));
-            return strObj;
+            return new Kromosom(lijepo, izracunajDobrotu(lijepo));
         }
 
         // <remarks> Mutation metoda Gaussova raspodjela. Nadi se prvi grad oko trenutnog slucajno generiranog. Koristi matricu tezinskih vjerojatnosti(TV).</remarks> 
@@ -456,8 +451,7 @@ namespace TSP_Testing
 				lijepo[randNum]=lijepo[randNum-randCity];
 				lijepo[randNum-randCity]=temp;
 			}
-            Kromosom strObj = new Kromosom(lijepo, izracunajDobrotu(lijepo));
-            return strObj;
+            return new Kromosom(lijepo, izracunajDobrotu(lijepo));
 		}
         
 		
