@@ -328,69 +328,69 @@ namespace TSP_Testing
             return new Kromosom(c, izracunajDobrotu(c));
         }
         // <remarks> Mutation metoda kraceg puta. Nadi se prvi grad oko trenutnog slucajno generiranog. </remarks> 
-        // <param name="zaMutacija">Trenutni kromosom za mutirati</param>
+        // <param name="zaMutirati">Trenutni kromosom za mutirati</param>
         // <returns> kromosom na trazenom indexu je promjenjen, rezultat vraca kromosom tipa Kromosom</returns>
 		public Kromosom MutacijaKraciPut(Kromosom zaMutirati) {
-            ArrayList lijepo = new ArrayList();
+            ArrayList ruta = new ArrayList();
 			foreach(int i in zaMutirati.Chromosome)
-				lijepo.Add(i);
+				ruta.Add(i);
 			
 			Random slucajni = new Random();
 			
-			int ZaMutirati = slucajni.Next(_brojGradova);
+			int pozicija = slucajni.Next(_brojGradova);
 
-            int flag = 1;
+            int pokusaj = 1;
 			while(true)
 			{
                 double najblizi;
                 int prethodni;
-				if(ZaMutirati == 0)
+				if(pozicija == 0)
 				{
-					prethodni = lijepo.Count-1;
-					najblizi=udaljenosti[(int)lijepo[prethodni]][(int)lijepo[(int)ZaMutirati]];
+					prethodni = ruta.Count-1;
+					najblizi=udaljenosti[(int)ruta[prethodni]][(int)ruta[pozicija]];
 				}
 				else
 				{
-					prethodni = ZaMutirati-1;
-					najblizi=udaljenosti[(int)lijepo[prethodni]][(int)lijepo[(int)ZaMutirati]];
+					prethodni = pozicija-1;
+					najblizi=udaljenosti[(int)ruta[prethodni]][(int)ruta[pozicija]];
 				}
 				
 				List<int> indx = new List<int>();
-				foreach(int i in lijepo)
+				foreach(int i in ruta)
 				{
 					// Collects positions of cities nearer to the previous city than the current
 					// one, leaving out the previous city itself.
-					if(udaljenosti[(int)lijepo[prethodni]][i]<najblizi && (int)lijepo[prethodni]!=i)
+					if(udaljenosti[(int)ruta[prethodni]][i]<najblizi && (int)ruta[prethodni]!=i)
 					{
-						indx.Add(lijepo.IndexOf(i));
+						indx.Add(ruta.IndexOf(i));
 					}
 				}
 				
-				// With no nearer city the next position is tried; flag counts the attempts.
-				if(indx.Count==0 && flag < _brojGradova)
+				// With no nearer city the next position is tried; pokusaj counts the attempts.
+				if(indx.Count==0 && pokusaj < _brojGradova)
 				{
-					flag++;
-					ZaMutirati = (ZaMutirati+1)%_brojGradova;
+					pokusaj++;
+					pozicija = (pozicija+1)%_brojGradova;
 				}
-				else if(flag >= _brojGradova)
+				else if(pokusaj >= _brojGradova)
 				{
-					int niti = slucajni.Next(_brojGradova-1);
-					int xlucajni=(int)lijepo[(int)ZaMutirati];	
-					lijepo[(int)ZaMutirati]=lijepo[(int)niti];			
-					lijepo[(int)niti]=xlucajni;
-					return new Kromosom(lijepo,izracunajDobrotu(lijepo));
+					int drugi = slucajni.Next(_brojGradova-1);
+					int pomocni=(int)ruta[pozicija];	
+					ruta[pozicija]=ruta[drugi];			
+					ruta[drugi]=pomocni;
+					return new Kromosom(ruta,izracunajDobrotu(ruta));
 				}
 				else
 				{
 					// One nearer city is picked at random and swapped into the current position,
 					// so the previous city gets a closer neighbour.
 					int kListe = slucajni.Next(indx.Count);
-					kListe = (int)indx[(int)kListe];
+					kListe = indx[kListe];
 					indx.Clear();
-					int pomocni=(int)lijepo[(int)ZaMutirati];					
-					lijepo[(int)ZaMutirati]=lijepo[(int)kListe];					
-					lijepo[(int)kListe]=pomocni;
-					return new Kromosom(lijepo,izracunajDobrotu(lijepo));
+					int pomocni=(int)ruta[pozicija];					
+					ruta[pozicija]=ruta[kListe];					
+					ruta[kListe]=pomocni;
+					return new Kromosom(ruta,izracunajDobrotu(ruta));
 				}
 			} 
 		}
@@ -401,10 +401,10 @@ namespace TSP_Testing
         public Kromosom JednostavMutac(Kromosom zaMutirati)
         {
             int x;
-            ArrayList lijepo = new ArrayList();
+            ArrayList ruta = new ArrayList();
             // The tour is copied so the parent is left unchanged.
             foreach (int i in zaMutirati.Chromosome)
-                lijepo.Add(i);
+                ruta.Add(i);
 
             Random slucajni = new Random();
             int prviGen = slucajni.Next(_brojGradova);
@@ -414,19 +414,19 @@ namespace TSP_Testing
             {
                 x = slucajni.Next(_brojGradova);
             } while (prviGen == x);
-            int pomocni = (int)lijepo[prviGen];
-            lijepo[prviGen] = lijepo[x];
-            lijepo[x] = pomocni;
-            return new Kromosom(lijepo, izracunajDobrotu(lijepo));
+            int pomocni = (int)ruta[prviGen];
+            ruta[prviGen] = ruta[x];
+            ruta[x] = pomocni;
+            return new Kromosom(ruta, izracunajDobrotu(ruta));
         }
 
         // <remarks> Mutation metoda Gaussova raspodjela. Nadi se prvi grad oko trenutnog slucajno generiranog. Koristi matricu tezinskih vjerojatnosti(TV).</remarks> 
         // <param name="zaMutirati">Trenutni kromosom za mutirati</param>
         // <returns> kromosom na trazenom indexu je promjenjen, rezultat vraca kromosom tipa Kromosom</returns>
         public Kromosom GaussovaMutacija(Kromosom zaMutirati) {
-            ArrayList lijepo = new ArrayList();
+            ArrayList ruta = new ArrayList();
 			foreach(int i in zaMutirati.Chromosome)
-				lijepo.Add(i);
+				ruta.Add(i);
             //izbor grada, index mijenja se promjenljivom randNum
             Random slucajni = new Random();
 			int randNum = slucajni.Next(_brojGradova);
@@ -441,17 +441,17 @@ namespace TSP_Testing
 			// neither fits the tour is left unchanged.
 			if(randCity+randNum<_brojGradova)
 			{
-				int temp=(int)lijepo[randNum];
-				lijepo[randNum]=lijepo[randCity+randNum];
-				lijepo[randCity+randNum]=temp;
+				int temp=(int)ruta[randNum];
+				ruta[randNum]=ruta[randCity+randNum];
+				ruta[randCity+randNum]=temp;
 			}
 			else if(randNum-randCity>=0)
 			{
-				int temp=(int)lijepo[randNum];
-				lijepo[randNum]=lijepo[randNum-randCity];
-				lijepo[randNum-randCity]=temp;
+				int temp=(int)ruta[randNum];
+				ruta[randNum]=ruta[randNum-randCity];
+				ruta[randNum-randCity]=temp;
 			}
-            return new Kromosom(lijepo, izracunajDobrotu(lijepo));
+            return new Kromosom(ruta, izracunajDobrotu(ruta));
 		}
         
 		
