@@ -170,10 +170,8 @@ namespace TSP_Testing
         // <returns>Kromosom(tipa Kromosom) - rezultat rada metode - potomak roditelja.</returns>
 		public Kromosom GreedyCrossover(Kromosom rod1,Kromosom rod2) {
 			ArrayList noviRod = new ArrayList();
-			ArrayList Roditelj1 = new ArrayList();
-			ArrayList Roditelj2 = new ArrayList();
-            Roditelj1 = rod1.Chromosome;
-            Roditelj2 = rod2.Chromosome;
+			ArrayList Roditelj1 = rod1.Chromosome;
+			ArrayList Roditelj2 = rod2.Chromosome;
 			noviRod.Add(Roditelj1[0]);
 			Random slucajni = new Random();
 			for(int i=1;i<Roditelj1.Count;++i)
@@ -239,7 +237,7 @@ namespace TSP_Testing
                     continue;
                 if (!c1.Contains(rod1.Chromosome[i]))
                 {
-                    c1[i] = (int)rod1.Chromosome[i];
+                    c1[i] = rod1.Chromosome[i];
                 }
                 else
                 {
@@ -252,7 +250,7 @@ namespace TSP_Testing
                 }
                 if (!c2.Contains(rod2.Chromosome[i]))
                 {
-                    c2[i] = (int)rod2.Chromosome[i];
+                    c2[i] = rod2.Chromosome[i];
                 }
                 else
                 {
@@ -260,7 +258,6 @@ namespace TSP_Testing
                     while (c2.Contains(rod2.Chromosome[j]))
                         j = rod1.Chromosome.IndexOf(rod2.Chromosome[j]);
                     c2[i] = rod2.Chromosome[j];
-                    continue;
                 }
             }
             Kromosom k1 = new Kromosom(c1, izracunajDobrotu(c1));
@@ -462,15 +459,12 @@ namespace TSP_Testing
         {
 
             Kromosom najbolji = (Kromosom)Populacija[0];
-            Kromosom test;
-            foreach (Kromosom i in Populacija)
+            foreach (Kromosom test in Populacija)
             {
-                test = i;
                 // The length is recomputed for both tours on each step rather than read from the
                 // stored value.
                 if (izracunajDobrotu(najbolji.Chromosome) > izracunajDobrotu(test.Chromosome))
                     najbolji = test;
-                else continue;
             }
             return najbolji;
         }
