@@ -13,7 +13,7 @@ namespace TSP_Testing
     {
         private GraphicsPath mousePath = new GraphicsPath();
         private Boolean crtajStazu = false;
-        private double[][] kord;//matrica udaljenosti [n][n]
+        private double[][] udaljenosti;//matrica udaljenosti [n][n]
         private double[][] mat_vjer;//matrica vjerojatnosti mutacije [n][n]
         private int brGradova;//broj gradova
         private ArrayList tocke; //
@@ -50,10 +50,10 @@ namespace TSP_Testing
                 // than 4 points, so a single clicked city falls through to loading from a file.
                 brGradova = mousePath.PointCount / 4;
 
-                kord = new double[brGradova][];
+                udaljenosti = new double[brGradova][];
                 for (int i = 0; i < brGradova; i++)
                 {
-                    kord[i] = new double[brGradova];
+                    udaljenosti[i] = new double[brGradova];
                 }
 
                 // The matrix is symmetric with a zero diagonal, so only the upper triangle is
@@ -66,10 +66,10 @@ namespace TSP_Testing
                     {
                         Point t2 = (Point)tocke[j];
                         double s = (Math.Sqrt(Math.Pow(t1.X - t2.X, 2) + Math.Pow(t1.Y - t2.Y, 2)));
-                        kord[i][j] = s;
-                        kord[j][i] = s;
+                        udaljenosti[i][j] = s;
+                        udaljenosti[j][i] = s;
                     }
-                    kord[i][i] = 0;
+                    udaljenosti[i][i] = 0;
                 }
             }
             else//ucitavanje iz datoteke
@@ -134,11 +134,11 @@ namespace TSP_Testing
                                         CrtacaPloca.Invalidate();
                                     }
                                 }
-                            kord = new double[brGradova][];
+                            udaljenosti = new double[brGradova][];
 
                             for (int i = 0; i < brGradova; i++)
                             {
-                                kord[i] = new double[brGradova];
+                                udaljenosti[i] = new double[brGradova];
                             }
                             for (int i = 0; i < brGradova - 1; i++)//popunjavanje matrice udaljenosti
                             {
@@ -147,10 +147,10 @@ namespace TSP_Testing
                                 {
                                     Point t2 = (Point)tocke[j];
                                     double s = (Math.Sqrt(Math.Pow(t1.X - t2.X, 2) + Math.Pow(t1.Y - t2.Y, 2)));
-                                    kord[i][j] = s;
-                                    kord[j][i] = s;
+                                    udaljenosti[i][j] = s;
+                                    udaljenosti[j][i] = s;
                                 }
-                                kord[i][i] = 0;
+                                udaljenosti[i][i] = 0;
                             }
 
                         }
@@ -350,7 +350,7 @@ namespace TSP_Testing
             {
 
                 case 0:                             //Evolucijska podrška(1 roditelj 1 dijete)
-                    TSPAlg = new Algoritmi(brGradova, 1, 1, 1, kord, mat_vjer);
+                    TSPAlg = new Algoritmi(brGradova, 1, 1, 1, udaljenosti, mat_vjer);
                     najbolji = TSPAlg.nadjiNajboljeg();
                     //dodavanje najbolje rjesenje za crtanje na kraju svake generacije
                     crtajStazu = true;
@@ -381,7 +381,7 @@ namespace TSP_Testing
                     }
 
                 case 1:     //Evolucijska podrška - roditelj mora biti prvi generiran(b roditelja, b djeca)
-                    TSPAlg = new Algoritmi(brGradova, parametri.BrojaRoditelja, parametri.BrojaRoditelja, parametri.BrojDjece, kord, mat_vjer);
+                    TSPAlg = new Algoritmi(brGradova, parametri.BrojaRoditelja, parametri.BrojaRoditelja, parametri.BrojDjece, udaljenosti, mat_vjer);
                     najbolji = TSPAlg.nadjiNajboljeg();
                     //dodavanje najbolje rjesenje za crtanje na kraju svake generacije
                     crtajStazu = true;
@@ -429,7 +429,7 @@ namespace TSP_Testing
                     }
 
                 case 2://Savitljiva priroda -b roditelja b/x djece, najbolji od djeca i roditelja  
-                    TSPAlg = new Algoritmi(brGradova, parametri.BrojaRoditelja, parametri.BrojaRoditelja, parametri.BrojDjece, kord, mat_vjer);
+                    TSPAlg = new Algoritmi(brGradova, parametri.BrojaRoditelja, parametri.BrojaRoditelja, parametri.BrojDjece, udaljenosti, mat_vjer);
                     najbolji = TSPAlg.nadjiNajboljeg();
                     //dodavanje najbolje rjesenje za crtanje na kraju svake generacije
                     crtajStazu = true;
@@ -480,7 +480,7 @@ namespace TSP_Testing
 
                     // The child count passed here is 1 because each generation adds exactly one
                     // mutant to the BrojaRoditelja surviving parents.
-                    TSPAlg = new Algoritmi(brGradova, parametri.BrojaRoditelja, parametri.BrojaRoditelja, 1, kord, mat_vjer);//Kod algoritma evolucijske podrske morat cemo staviti broj djece na 1
+                    TSPAlg = new Algoritmi(brGradova, parametri.BrojaRoditelja, parametri.BrojaRoditelja, 1, udaljenosti, mat_vjer);//Kod algoritma evolucijske podrske morat cemo staviti broj djece na 1
                     najbolji = TSPAlg.nadjiNajboljeg();
                     //dodavanje najbolje rjesenje za crtanje na kraju svake generacije
                     crtajStazu = true;
@@ -513,7 +513,7 @@ namespace TSP_Testing
                     }
 
                 case 4:  //Evolucijska podrška  - parovi: roditelja mi dijelimo u parove i icmeđu njh optimiramo poduzvod.
-                    TSPAlg = new Algoritmi(brGradova, parametri.BrojaRoditelja, parametri.BrojaRoditelja, parametri.BrojDjece, kord, mat_vjer);
+                    TSPAlg = new Algoritmi(brGradova, parametri.BrojaRoditelja, parametri.BrojaRoditelja, parametri.BrojDjece, udaljenosti, mat_vjer);
                     najbolji = TSPAlg.nadjiNajboljeg();
                     //dodavanje najbolje rjesenje za crtanje na kraju svake generacije
                     crtajStazu = true;
@@ -581,7 +581,7 @@ namespace TSP_Testing
 
                 case 5://Savitljiva priroda - Parovi - Svi  roditelji se odmah upisuju u listu i cine djecu za razliku od problema 4
 
-                    TSPAlg = new Algoritmi(brGradova, parametri.BrojaRoditelja, parametri.BrojaRoditelja, parametri.BrojDjece, kord, mat_vjer);
+                    TSPAlg = new Algoritmi(brGradova, parametri.BrojaRoditelja, parametri.BrojaRoditelja, parametri.BrojDjece, udaljenosti, mat_vjer);
                     najbolji = TSPAlg.nadjiNajboljeg();
                     //dodavanje najbolje rjesenje za crtanje na kraju svake generacije
                     crtajStazu = true;
@@ -723,10 +723,10 @@ namespace TSP_Testing
             bParametri.Visible = true;
             bParametri.Enabled = true;
 
-            kord = new double[brGradova][];
+            udaljenosti = new double[brGradova][];
             for (int i = 0; i < brGradova; i++)
             {
-                kord[i] = new double[brGradova];
+                udaljenosti[i] = new double[brGradova];
             }
             for (int i = 0; i < brGradova - 1; i++)//popunjavanje matrice udaljenosti
             {
@@ -735,10 +735,10 @@ namespace TSP_Testing
                 {
                     Point t2 = (Point)tocke[j];
                     double s = (Math.Sqrt(Math.Pow(t1.X - t2.X, 2) + Math.Pow(t1.Y - t2.Y, 2)));
-                    kord[i][j] = s;
-                    kord[j][i] = s;
+                    udaljenosti[i][j] = s;
+                    udaljenosti[j][i] = s;
                 }
-                kord[i][i] = 0;
+                udaljenosti[i][i] = 0;
             }
         }
 

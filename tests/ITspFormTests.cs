@@ -26,11 +26,11 @@ public class ITspFormTests
     static void MatricaOdgovara(ITspForm f)
     {
         var t = Tocke(f);
-        var kord = Ui.Get<double[][]>(f, "kord");
-        Assert.Equal(t.Length, kord.Length);
+        var udaljenosti = Ui.Get<double[][]>(f, "udaljenosti");
+        Assert.Equal(t.Length, udaljenosti.Length);
         for (int i = 0; i < t.Length; i++)
             for (int j = 0; j < t.Length; j++)
-                Assert.Equal(Udaljenost(t[i], t[j]), kord[i][j], 9);
+                Assert.Equal(Udaljenost(t[i], t[j]), udaljenosti[i][j], 9);
     }
 
     [Fact]
@@ -64,7 +64,7 @@ public class ITspFormTests
                 Ui.Click(f, "CrtacaPloca_MouseUp", new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
             Ui.Click(f, "btUcitajUdaljenosti_Click");
             Assert.Equal(3, Ui.Get<int>(f, "brGradova"));
-            Assert.Equal(50, Ui.Get<double[][]>(f, "kord")[0][1], 9);
+            Assert.Equal(50, Ui.Get<double[][]>(f, "udaljenosti")[0][1], 9);
             MatricaOdgovara(f);
             Assert.True(Ui.Get<Button>(f, "bParametri").Visible);
         }
@@ -222,7 +222,7 @@ public class ITspFormTests
             RezultatPrikazan(f);
 
             var najbolji = Ui.Get<Kromosom>(f, "najbolji");
-            AlgoritmiTests.IspravnaRuta(najbolji, Ui.Get<double[][]>(f, "kord"));
+            AlgoritmiTests.IspravnaRuta(najbolji, Ui.Get<double[][]>(f, "udaljenosti"));
             Assert.True(najbolji.DuljinaPuta < prvi, "with drawing off the shortest length must still fall");
 
             var ploca = Ui.Get<Panel>(f, "CrtacaPloca");
