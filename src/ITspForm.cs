@@ -74,7 +74,7 @@ namespace TSP_Testing
             }
             else//ucitavanje iz datoteke
             {
-                string[] p = new String[2];
+                string[] p;
                 OpenFileDialog ofd = new OpenFileDialog();
                 if (ofd.ShowDialog(this) == DialogResult.OK)
                 {
@@ -127,12 +127,10 @@ namespace TSP_Testing
                             else
                                 for (int t3 = 0; t3 < brGradova; t3++)
                                 {
-                                    {
-                                        Point x2 = (Point)tocke[t3];
-                                        Rectangle el = new Rectangle(x2.X, x2.Y, 5, 5);
-                                        mousePath.AddRectangle(el);
-                                        CrtacaPloca.Invalidate();
-                                    }
+                                    Point x2 = (Point)tocke[t3];
+                                    Rectangle el = new Rectangle(x2.X, x2.Y, 5, 5);
+                                    mousePath.AddRectangle(el);
+                                    CrtacaPloca.Invalidate();
                                 }
                             udaljenosti = new double[brGradova][];
 
