@@ -24,7 +24,7 @@ namespace TSP_Testing
         // <param name="velPopulacije">Velicina populacije</param>
         // <param name="brRoditelja">Broj najboljih chromosoma za temlej reprodukcije</param>
         // <param name="brDjece">Broj novih chromosoma koji se stvara u reprodukciji</param>
-        // <param name="matUdaljenosti">Matrica dxd udaljenosti gradova(d-broj gradova)</param>
+        // <param name="matUdalj">Matrica dxd udaljenosti gradova(d-broj gradova)</param>
         // <param name="matVjer">Model matrica za vjr. mutacija po GM-u</param>
         public Algoritmi(int brGradova, int velPopulacije, int brRoditelja, int brDjece, Double[][] matUdalj, double[][] matVjer)
         {
